@@ -6,6 +6,7 @@ using Volo.Abp.Data;
 using Xunit;
 using Zalvotia.Abp.AspNetCore.Mvc.UI.Packages.AMap;
 using Zalvotia.Ics.Dashboard.Web.Components.Dashboard.Dashboard3DViewerHomeWidget;
+using Zalvotia.Ics.Dashboard.Web.Pages.Dashboard.Infos.DashboardPage.ViewModels;
 
 namespace Zalvotia.Ics.Dashboard.Web.Tests;
 
@@ -66,5 +67,13 @@ public class DashboardWidgetTests(WebApplicationFactory<Program> factory) : ICla
         new AMapScriptContributor().ConfigureBundle(context);
 
         Assert.Equal([AMapScriptContributor.DefaultScriptUrl], context.Files);
+    }
+
+    [Fact]
+    public void Default_property_list_gives_the_controls_camera_distance_limits()
+    {
+        var controls = View3DPropertyListDefault.List.Single(p => p.Name == View3DPropertyListDefault.ControlsOptions);
+
+        Assert.Contains("\"maxDistance\":", controls.DefaultValue);
     }
 }

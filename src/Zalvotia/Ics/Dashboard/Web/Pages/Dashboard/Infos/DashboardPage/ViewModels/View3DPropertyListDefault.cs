@@ -25,7 +25,7 @@ public class View3DPropertyListDefault
         new View3DProperty
         {
             Name = ControlsOptions,
-            DefaultValue = "{name:'',x:0.01,y:0,t:100}"
+            DefaultValue = "{\"minDistance\":0,\"maxDistance\":13}"
         },
         new View3DProperty
         {
